@@ -1,0 +1,7 @@
+namespace EjViewer.Logic
+{
+	/// <summary>
+	/// Reports how far a search has progressed.
+	/// </summary>
+	public delegate void SearchProgressChangedEventHandler(object sender, SearchProgressChangedEventArgs e);
+}
