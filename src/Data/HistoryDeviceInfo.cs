@@ -8,10 +8,24 @@ namespace EjViewer.Data
 	/// </summary>
 	public class HistoryDeviceInfo
 	{
+		private string fiscal;
+		private DateTime fiscalDate;
 		private string serial;
 		private string issuerTaxIdentificationNumber;
 		private string registrationSoftwareVer;
 		private DateTime firstFMAllocationDate;
+
+		public string Fiscal
+		{
+			get { return fiscal; }
+			set { fiscal = value; }
+		}
+
+		public DateTime FiscalDate
+		{
+			get { return fiscalDate; }
+			set { fiscalDate = value; }
+		}
 
 		public string Serial
 		{

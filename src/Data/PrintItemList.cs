@@ -89,10 +89,22 @@ namespace EjViewer.Data
 		/// <returns>Obiekt dokumentu.</returns>
 		public PrintItem FindByPrintoutName(string printoutName)
 		{
-			PrintoutNameFilter filter = new PrintoutNameFilter(printoutName);
-			Predicate<PrintItem> predicate = new Predicate<PrintItem>(filter.FilterByPrintoutName);
+			PrintItemNameFilter filter = new PrintItemNameFilter(printoutName);
+			Predicate<PrintItem> predicate = new Predicate<PrintItem>(filter.FilterByName);
 			PrintItem printItem = Find(predicate);
 			return printItem;
+		}
+
+		/// <summary>
+		/// Returns a new list, empty when nothing matches; the items themselves are shared with
+		/// this list.
+		/// </summary>
+		public PrintItemList FindAllByName(string name)
+		{
+			PrintItemNameFilter printItemNameFilter = new PrintItemNameFilter(name);
+			Predicate<PrintItem> printPredicate = new Predicate<PrintItem>(printItemNameFilter.FilterByName);
+			PrintItemList printItemList = new PrintItemList(FindAll(printPredicate));
+			return printItemList;
 		}
 	}
 }

@@ -238,8 +238,8 @@ namespace EjViewer.Forms
         {
             foreach (Carrier carrier in searchHelper.FoundCarriers)
                 foreach (FileItem fileItem in carrier.FileItems)
-                    if (fileItem.VerifiedPerModel    != VerificationState.OK &&
-                        fileItem.VerifiedPerSpecimen != VerificationState.OK)
+                    if (fileItem.VerifiedPerModel    != VerifiedStatus.Valid &&
+                        fileItem.VerifiedPerSpecimen != VerifiedStatus.Valid)
                         return true;
             return false;
         }

@@ -99,7 +99,8 @@ namespace EjViewer.Printing
                         // The line just printed must be counted before leaving, since the
                         // increment at the end of the loop is skipped.
                         printeLineNumber++;
-                        e.HasMorePages = true;
+                        // A report that ends with the page's last line needs no further page.
+                        e.HasMorePages = printeLineNumber < reportLines.Count;
                         break;
                     }
                 }

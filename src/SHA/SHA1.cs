@@ -35,6 +35,6 @@ namespace EjViewer.SHA
 		/// Holds the 64-byte block buffer of the native context.
 		/// </summary>
 		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
-		public char[] buffer;
+		public byte[] buffer;
 	}
 }
