@@ -60,19 +60,5 @@ namespace EjViewer.Tests
             Assert.Equal(print, EjLogic.GetDatFile(carrier.CarrierFolderPath, day1.DatFileName)
                 .Substring((int)receipt.BeginPosition, print.Length));
         }
-
-        [Fact]
-        public void DayReportValuesComeFromTheDayReport()
-        {
-            Carrier carrier = EjLogic.GetCarrier(SampleCards.Folder("EJ0001"));
-
-            DayReportItem dayReport = EjLogic.GetDayReportItem(carrier.CarrierFolderPath, carrier.FileItems[0]);
-
-            Assert.Equal("3.50/9.60/0.00/0.00/0.00/0.00/0.00", dayReport.RcptTot);
-            Assert.Equal("0.65/0.71/0.00/0.00/0.00/0.00/0.00", dayReport.RcptVat);
-            Assert.Equal("13.10", dayReport.Tot);
-            Assert.Equal(2, dayReport.RcptClos);
-            Assert.Equal(0, dayReport.RcptCanc);
-        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Drawing.Printing;
@@ -15,13 +16,13 @@ namespace EjViewer.Tests
     {
         private int linesPerPage;
 
-        private int PrintedPages(string[] lines)
+        private int PrintedPages(List<ReportLine> reportLines)
         {
             PreviewPrintController controller = new PreviewPrintController();
             using (EjPrintDocument document = new EjPrintDocument())
             {
                 document.PrintController = controller;
-                document.ReportLines = new ReportLineList(lines);
+                document.ReportLines = reportLines;
                 document.PrintPage += MeasurePage;
                 document.Print();
             }
@@ -47,26 +48,18 @@ namespace EjViewer.Tests
         {
             HistoryReport historyReport = new HistoryReport(EjLogic.GetCarrier(SampleCards.Folder("EJ0001")));
             historyReport.GenerateReport();
-            PreviewPrintController controller = new PreviewPrintController();
 
-            using (EjPrintDocument document = new EjPrintDocument())
-            {
-                document.PrintController = controller;
-                document.ReportLines = historyReport.ReportLines;
-                document.Print();
-            }
-
-            Assert.Single(controller.GetPreviewPageInfo());
+            Assert.Equal(1, PrintedPages(historyReport.ReportLines));
         }
 
         [Fact]
         public void LongReportFillsWholePagesAndNoEmptyOne()
         {
-            PrintedPages(new[] { "x" });
+            PrintedPages(new ReportLineList(new[] { "x" }));
             Assert.True(linesPerPage > 40);
 
-            Assert.Equal(2, PrintedPages(Enumerable.Repeat("x", 2 * linesPerPage).ToArray()));
-            Assert.Equal(3, PrintedPages(Enumerable.Repeat("x", 2 * linesPerPage + 1).ToArray()));
+            Assert.Equal(2, PrintedPages(new ReportLineList(Enumerable.Repeat("x", 2 * linesPerPage).ToArray())));
+            Assert.Equal(3, PrintedPages(new ReportLineList(Enumerable.Repeat("x", 2 * linesPerPage + 1).ToArray())));
         }
     }
 }
