@@ -288,40 +288,41 @@ namespace EjViewer.DataAccess
                 {
                     // Streams the file instead of loading the whole document, because only the
                     // first serial is needed.
-                    XmlTextReader xmlReader = new XmlTextReader(new StreamReader(xmlFilePath));
-                    xmlReader.XmlResolver = null;
-                    xmlReader.WhitespaceHandling = WhitespaceHandling.None;
-
-                    //searching for first serial number in file
-                    while (xmlReader.Read())
+                    using (XmlTextReader xmlReader = new XmlTextReader(new StreamReader(xmlFilePath)))
                     {
-                        if (xmlReader.NodeType == XmlNodeType.Element)
-                        {
-                            if (xmlReader.Name == IndexFile.INDEX_FILEITEM)
-                            {
-                                // Moving through the attributes leaves the reader on an attribute
-                                // node; the outer Read call then carries on from the element that
-                                // holds it.
-                                while (xmlReader.MoveToNextAttribute())
-                                {
-                                    if (xmlReader.Name == IndexFile.INDEX_SERIAL)
-                                    {
-                                        serial = xmlReader.Value;
-                                        break;
-                                    }
-                                }
+                        xmlReader.XmlResolver = null;
+                        xmlReader.WhitespaceHandling = WhitespaceHandling.None;
 
-                                // FileItems without a serial, or with an empty one, are skipped
-                                // and the search goes on to the next.
-                                if (!string.IsNullOrEmpty(serial))
-                                    break;
+                        //searching for first serial number in file
+                        while (xmlReader.Read())
+                        {
+                            if (xmlReader.NodeType == XmlNodeType.Element)
+                            {
+                                if (xmlReader.Name == IndexFile.INDEX_FILEITEM)
+                                {
+                                    // Moving through the attributes leaves the reader on an attribute
+                                    // node; the outer Read call then carries on from the element that
+                                    // holds it.
+                                    while (xmlReader.MoveToNextAttribute())
+                                    {
+                                        if (xmlReader.Name == IndexFile.INDEX_SERIAL)
+                                        {
+                                            serial = xmlReader.Value;
+                                            break;
+                                        }
+                                    }
+
+                                    // FileItems without a serial, or with an empty one, are skipped
+                                    // and the search goes on to the next.
+                                    if (!string.IsNullOrEmpty(serial))
+                                        break;
+                                }
                             }
                         }
-                    }
 
-                    // Close is reached only on the normal path. If an exception is thrown, the
-                    // reader is not closed here.
-                    xmlReader.Close();
+                        // The using block closes the reader on an exception too.
+                        xmlReader.Close();
+                    }
                 }
             }
             catch (Exception e)

@@ -419,8 +419,13 @@ namespace EjViewer.Forms
             cancelButton.Enabled = true;
             generateButton.Text = "Generuj";
 
-            // If stop was pressed, nothing is printed, even when generation had already finished.
-            if (!this.interimReport.CancelReport)
+            // A failed run is reported and not printed. If stop was pressed, nothing is printed
+            // either, even when generation had already finished.
+            if (e.Error != null)
+            {
+                reportRichTextBox.AppendText(String.Format("Błąd generowania raportu: {0}\n", e.Error.Message));
+            }
+            else if (!this.interimReport.CancelReport)
             {
                 reportRichTextBox.AppendText("Wygenerowano raport\n");
 

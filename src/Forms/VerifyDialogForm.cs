@@ -401,10 +401,16 @@ namespace EjViewer.Forms
         }
 
         /// <summary>
-        /// Restores the controls disabled at start, whatever the outcome.
+        /// Restores the controls disabled at start, whatever the outcome. A run that failed says
+        /// why.
         /// </summary>
         private void verifyWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                UpdateStatusRichTextBox(string.Format("Weryfikacja przerwana: {0}\n", e.Error.Message), Color.Red);
+            }
+
             verifyButton.Text = "Weryfikuj";
             cancelButton.Enabled = true;
             verifyLevelGroupBox.Enabled = true;
@@ -415,7 +421,11 @@ namespace EjViewer.Forms
         /// </summary>
         private void verifyButton_Click(object sender, EventArgs e)
         {
-            statusRichTextBox.Clear();
+            // Stopping a run keeps its log.
+            if (!verifyWorker.IsBusy)
+            {
+                statusRichTextBox.Clear();
+            }
 
             if (!COMModule.IsOpen)
             {

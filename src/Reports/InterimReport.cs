@@ -136,7 +136,7 @@ public class InterimReport
         this.percent = 0;
         this.percentDayCounter = 0;
         // With 8 day files the step is 12.5, so after 3 days the bar shows 37 percent.
-        this.percentDayStep = 100D / this.carriers.TotalFileItems();
+        this.percentDayStep = this.carriers != null ? 100D / this.carriers.TotalFileItems() : 0D;
     }
 
     private void UpdateProgressPercent()
@@ -156,6 +156,12 @@ public class InterimReport
     private void PrepareReportList()
     {
         this.reportItems.Clear();
+
+        // Without a carrier list there is nothing to add; GenerateReport then gives the no-data
+        // report.
+        if (this.carriers == null) {
+            return;
+        }
 
         for (Int32 carrierCounter = 0; carrierCounter < this.carriers.Count; carrierCounter++) {
             for (Int32 fileItemCounter = 0; fileItemCounter < this.carriers[carrierCounter].FileItems.Count; fileItemCounter++) {
@@ -287,6 +293,11 @@ public class InterimReport
                 this.AddDetailsSection(fileItem, carrier);
 
                 this.UpdateProgressPercent();
+            }
+
+            // A broken last day sets the flag after the check at the top of the loop.
+            if (this.cancelReport) {
+                return;
             }
 
             // The last currency block gets its heading here, because no later currency change will

@@ -51,18 +51,18 @@ internal class VatRate
     }
 
     /// <summary>
-    /// The first character of the text is the rate name. "????" in the text marks an undefined rate
-    /// and "====" marks an exempt rate. Otherwise the remaining digits are the rate in hundredths,
-    /// so "A2300" gives 23.00.
+    /// The first character of the text is the rate name. "????" in the text, or an empty text,
+    /// marks an undefined rate and "====" marks an exempt rate. Otherwise the remaining digits are
+    /// the rate in hundredths, so "A2300" gives 23.00.
     /// </summary>
     public VatRate(String vatRateText)
     {
         this.vatRateText = vatRateText;
-        // vatRateName is still null here, so the name is just the first character.
-        this.vatRateName = vatRateName + vatRateText[0];
+        // vatRateName is still null here, so the name is just the first character, if any.
+        this.vatRateName = vatRateName + vatRateText.Substring(0, Math.Min(1, vatRateText.Length));
         this.vatRateValue = 0D;
 
-        if (vatRateText.Contains(UNDEFINED)) {
+        if (vatRateText.Length == 0 || vatRateText.Contains(UNDEFINED)) {
             this.isDefined = false;
             this.isZWPTU = false;
             this.vatRateValueText = this.vatRateValue.ToString("0.00");
@@ -149,12 +149,14 @@ internal class VatRate
 
                     if (this.vatRateValue < vatRate.vatRateValue) {
                         this.vatRateValue = vatRate.vatRateValue;
+                        this.vatRateValueText = vatRate.vatRateValueText;
                     }
                 }
             }
             else {
                 this.isDefined = vatRate.IsDefined;
                 this.vatRateValue = vatRate.vatRateValue;
+                this.vatRateValueText = vatRate.vatRateValueText;
             }
         }
     }

@@ -32,7 +32,7 @@ namespace EjViewer.Reports
 
 		/// <summary>
 		/// Replaces the contents with one rate per '/'-separated part, so a trailing '/' yields an
-		/// extra rate from an empty part.
+		/// extra, undefined rate from an empty part.
 		/// </summary>
 		public void GetVatRates(string vatRatesText)
 		{

@@ -72,9 +72,13 @@ namespace EjViewer.Tests
 
             interimReport.GenerateReport();
 
-            Assert.Equal(new[] { "----------------------------------------", "      R A P O R T  O K R E S O W Y",
-                "----------------------------------------", "Brak danych", "----------------------------------------" },
-                Lines(interimReport.ReportLines));
+            string[] noData = { "----------------------------------------", "      R A P O R T  O K R E S O W Y",
+                "----------------------------------------", "Brak danych", "----------------------------------------" };
+            Assert.Equal(noData, Lines(interimReport.ReportLines));
+
+            InterimReport withoutCarriers = new InterimReport();
+            withoutCarriers.GenerateReport();
+            Assert.Equal(noData, Lines(withoutCarriers.ReportLines));
         }
 
         [Fact]
@@ -89,6 +93,25 @@ namespace EjViewer.Tests
 
             Assert.True(interimReport.CancelReport);
             Assert.Equal(new[] { "Karta: EJ0002\nUszkodzony raport dobowy nr: 6\n" }, messages);
+            // Day 6 is the last one: the report is not finished without it.
+            Assert.DoesNotContain("              BDE12345678", Lines(interimReport.ReportLines));
+        }
+
+        [Fact]
+        public void VatRatesTakeEmptyPartsAsUndefinedAndMergedRatesKeepTheirText()
+        {
+            VatRateList rates = new VatRateList();
+            rates.GetVatRates("A2300/B0800/");
+            Assert.Equal(3, rates.Count);
+            Assert.False(rates[2].IsDefined);
+
+            VatRateList undefined = new VatRateList();
+            undefined.GetVatRates("A????/B0500/C0000");
+            VatRateList sum = new VatRateList();
+            sum.MergeVatRates(undefined, false);
+            sum.MergeVatRates(rates, false);
+            Assert.Equal(rates[0].VatRateValueText, sum[0].VatRateValueText);
+            Assert.Equal(rates[1].VatRateValueText, sum[1].VatRateValueText);
         }
 
         [Fact]
