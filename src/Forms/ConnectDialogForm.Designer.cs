@@ -18,7 +18,7 @@ namespace EjViewer.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ConnectDialogForm));
             this.deviceGroupBox = new System.Windows.Forms.GroupBox();
             this.modelTextBox = new System.Windows.Forms.TextBox();
-            this.uniqueNnumberTextBox = new System.Windows.Forms.TextBox();
+            this.uniqueNumberTextBox = new System.Windows.Forms.TextBox();
             this.parityComboBox = new System.Windows.Forms.ComboBox();
             this.speedComboBox = new System.Windows.Forms.ComboBox();
             this.portComboBox = new System.Windows.Forms.ComboBox();
@@ -35,7 +35,7 @@ namespace EjViewer.Forms
             // deviceGroupBox
             // 
             this.deviceGroupBox.Controls.Add(this.modelTextBox);
-            this.deviceGroupBox.Controls.Add(this.uniqueNnumberTextBox);
+            this.deviceGroupBox.Controls.Add(this.uniqueNumberTextBox);
             this.deviceGroupBox.Controls.Add(this.parityComboBox);
             this.deviceGroupBox.Controls.Add(this.speedComboBox);
             this.deviceGroupBox.Controls.Add(this.portComboBox);
@@ -61,14 +61,14 @@ namespace EjViewer.Forms
             this.modelTextBox.TabIndex = 3;
             this.modelTextBox.TabStop = false;
             // 
-            // uniqueNnumberTextBox
+            // uniqueNumberTextBox
             // 
-            this.uniqueNnumberTextBox.Location = new System.Drawing.Point(286, 39);
-            this.uniqueNnumberTextBox.Name = "uniqueNnumberTextBox";
-            this.uniqueNnumberTextBox.ReadOnly = true;
-            this.uniqueNnumberTextBox.Size = new System.Drawing.Size(156, 20);
-            this.uniqueNnumberTextBox.TabIndex = 3;
-            this.uniqueNnumberTextBox.TabStop = false;
+            this.uniqueNumberTextBox.Location = new System.Drawing.Point(286, 39);
+            this.uniqueNumberTextBox.Name = "uniqueNumberTextBox";
+            this.uniqueNumberTextBox.ReadOnly = true;
+            this.uniqueNumberTextBox.Size = new System.Drawing.Size(156, 20);
+            this.uniqueNumberTextBox.TabIndex = 3;
+            this.uniqueNumberTextBox.TabStop = false;
             // 
             // parityComboBox
             // 
@@ -199,6 +199,6 @@ namespace EjViewer.Forms
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button connectButton;
         private System.Windows.Forms.TextBox modelTextBox;
-        private System.Windows.Forms.TextBox uniqueNnumberTextBox;
+        private System.Windows.Forms.TextBox uniqueNumberTextBox;
     }
 }

@@ -53,7 +53,7 @@ namespace EjViewer.Forms
             if (COMModule.IsOpen)
             {
                 modelTextBox.Text = COMModule.DeviceModel;
-                uniqueNnumberTextBox.Text = COMModule.UniqueNumber;
+                uniqueNumberTextBox.Text = COMModule.UniqueNumber;
                 connectButton.Text = "Rozłącz";
             }
         }
@@ -146,7 +146,7 @@ namespace EjViewer.Forms
                 if (COMModule.IsOpen)
                 {
                     modelTextBox.Text = COMModule.DeviceModel;
-                    uniqueNnumberTextBox.Text = COMModule.UniqueNumber;
+                    uniqueNumberTextBox.Text = COMModule.UniqueNumber;
                     connectButton.Text = "Rozłącz";
                     return;
                 }
@@ -170,7 +170,7 @@ namespace EjViewer.Forms
             {
                 COMModule.Close();
                 modelTextBox.Text = string.Empty;
-                uniqueNnumberTextBox.Text = string.Empty;
+                uniqueNumberTextBox.Text = string.Empty;
                 connectButton.Text = "Połącz";
             }
         }

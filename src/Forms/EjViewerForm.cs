@@ -176,7 +176,7 @@ namespace EjViewer.Forms
             dayReportsTreeView.ExpandAll();
         }
 
-        private void SetTreeViewNods()
+        private void SetTreeViewNodes()
         {
             foreach (TreeNode carrierNode in dayReportsTreeView.Nodes)
             {
@@ -280,7 +280,7 @@ namespace EjViewer.Forms
                 // least one carrier. Otherwise the current view stays.
                 if ((searchDialog.ShowDialog(this) == DialogResult.OK) && (foundCarriers.Count > 0))
                 {
-                    ShowSearchResuls(true);
+                    ShowSearchResults(true);
                     FillDayReportsTreeView(foundCarriers);
                 }
             }
@@ -324,12 +324,12 @@ namespace EjViewer.Forms
             }
             if (carriers.Count != carriersCount)
             {
-                ShowSearchResuls(false);
+                ShowSearchResults(false);
                 FillDayReportsTreeView(carriers);
             }
             else
             {
-                SetTreeViewNods();
+                SetTreeViewNodes();
             }
         }
 
@@ -351,7 +351,7 @@ namespace EjViewer.Forms
                     // The same flag is set when a carrier is removed; both paths change the set
                     // the search runs over.
                     searchHelper.SettingsChanged = true;
-                    ShowSearchResuls(false);
+                    ShowSearchResults(false);
                     FillDayReportsTreeView(carriers);
                 }
             }
@@ -565,14 +565,14 @@ namespace EjViewer.Forms
                 verifyDialog.Carriers = carriers;
                 verifyDialog.ShowDialog(this);
                 // The verify dialog may change statuses on any day, so every node is recoloured.
-                SetTreeViewNods();
+                SetTreeViewNodes();
             }
 
         }
 
         private void refreshButton_Click(object sender, EventArgs e)
         {
-            ShowSearchResuls(false);
+            ShowSearchResults(false);
             FillDayReportsTreeView(carriers);
         }
 
@@ -747,7 +747,7 @@ namespace EjViewer.Forms
             }
         }
 
-        private void ShowSearchResuls(bool show)
+        private void ShowSearchResults(bool show)
         {
             // The flag and both result labels are always set together.
             printSearchResultLabel.Visible = daySearchResultLabel.Visible = showSearchResult = show;

@@ -26,7 +26,7 @@ namespace EjViewer.Printing
         private float columnWidth;
         private Font normalFont;
         private Font boldFont;
-        private int printeLineNumber;
+        private int printedLineNumber;
         private List<ReportLine> reportLines;
 
         public List<ReportLine> ReportLines
@@ -43,7 +43,7 @@ namespace EjViewer.Printing
             base.OnBeginPrint(e);
             normalFont = new Font(FontFamily.GenericMonospace, 8);
             boldFont = new Font(normalFont, FontStyle.Bold);
-            printeLineNumber = 0;
+            printedLineNumber = 0;
             currentPageNumber = 0;
         }
 
@@ -81,7 +81,7 @@ namespace EjViewer.Printing
             float yPos = HeaderLinesCount * lineHeight + e.MarginBounds.Top;
             // The footer rule sits one line below the last row.
             float lineLength = e.MarginBounds.Top+((maxLinesCount + 1) * lineHeight);
-            while ( printeLineNumber < reportLines.Count )
+            while ( printedLineNumber < reportLines.Count )
             {
                 PrintLine(graphics, e.MarginBounds.Left + column * columnWidth, yPos);
                 yPos += lineHeight;
@@ -98,13 +98,13 @@ namespace EjViewer.Printing
                     {
                         // The line just printed must be counted before leaving, since the
                         // increment at the end of the loop is skipped.
-                        printeLineNumber++;
+                        printedLineNumber++;
                         // A report that ends with the page's last line needs no further page.
-                        e.HasMorePages = printeLineNumber < reportLines.Count;
+                        e.HasMorePages = printedLineNumber < reportLines.Count;
                         break;
                     }
                 }
-                printeLineNumber++;
+                printedLineNumber++;
             }
             PrintFooter(graphics, e.MarginBounds.Left, lineLength, e.MarginBounds.Right);
         }
@@ -122,13 +122,13 @@ namespace EjViewer.Printing
 
         private void PrintLine(Graphics graphics, float xPos, float yPos)
         {
-            if (reportLines[printeLineNumber].Bold)
+            if (reportLines[printedLineNumber].Bold)
             {
-                graphics.DrawString(reportLines[printeLineNumber].Line, boldFont, Brushes.Black, xPos, yPos);
+                graphics.DrawString(reportLines[printedLineNumber].Line, boldFont, Brushes.Black, xPos, yPos);
             }
             else
             {
-                graphics.DrawString(reportLines[printeLineNumber].Line, normalFont, Brushes.Black, xPos, yPos);
+                graphics.DrawString(reportLines[printedLineNumber].Line, normalFont, Brushes.Black, xPos, yPos);
             }
         }
     }

@@ -24,13 +24,13 @@ public class InterimReport
     private const String DETAIL_LINE              = "dn.{0:00}r{1:00}.{2:00}                 nr rap. {3,4:0000}\n";
     private const String DETAIL_CURRENCY_LINE     = "Waluta ewidencyjna                 {0,5}\n";
     private const String DAY_SIGN_LINE            = "Podpis doby:\n";
-    private const String AT_BEGINING_LINE         = "{0}\n";
+    private const String AT_BEGINNING_LINE        = "{0}\n";
     private const String AT_END_LINE              = "{0,40}\n";
     private const String CARRIER_LABEL_LINE       = "Etykieta: {0}\n";
     private const String CANCELED_RECEIPT_LINE    = "Anulowane paragony             {0,9}\n";
     private const String RECEIPT_NUMBER_LINE       = "Ilość paragonów                {0,9}\n";
     private const String FOOTER_LINE              = "         ŁĄCZNY RAPORT OKRESOWY\n";
-    private const String INCRESASING_VALUES_LINE  = "     WARTOŚCI SUMOWANE NARASTAJĄCO\n";
+    private const String INCREASING_VALUES_LINE   = "     WARTOŚCI SUMOWANE NARASTAJĄCO\n";
     private const String SELL_LINE                = "Sprzed. opod.PTU {0} {1,21:n}\n";
     private const String ZW_PTU_SELL_LINE         = "Sprzed. zwol.PTU {0} {1,21:n}\n";
     private const String ZW_PTU_SELL_SHORT_LINE   = "Sprzed. zwol.PTU {0} ";
@@ -481,7 +481,7 @@ public class InterimReport
     private void AddDetailsValuesSection(String total)
     {
         this.reportLines.Add(new ReportLine(DASH_LINE));
-        this.reportLines.Add(new ReportLine(INCRESASING_VALUES_LINE));
+        this.reportLines.Add(new ReportLine(INCREASING_VALUES_LINE));
         this.positions++;
 
         foreach (VatRate vatRate in this.vatRates) {
@@ -501,7 +501,7 @@ public class InterimReport
     {
         this.reportLines.Add(new ReportLine(DASH_LINE));
         this.reportLines.Add(new ReportLine(DAY_SIGN_LINE));
-        this.reportLines.Add(new ReportLine(String.Format(AT_BEGINING_LINE, signature)));
+        this.reportLines.Add(new ReportLine(String.Format(AT_BEGINNING_LINE, signature)));
         this.reportLines.Add(new ReportLine(String.Format(CARRIER_LABEL_LINE, carrierLabel)));
         this.positions += 3;
     }
@@ -580,7 +580,7 @@ public class InterimReport
             // 21-character label "Sprzed. zwol.PTU E,F " and an 8-character value get 11 spaces
             // between them.
             if (vatRateTotalLength > 40) {
-                this.reportLines.Add(new ReportLine(String.Format(AT_BEGINING_LINE, vatRateZWPTU)));
+                this.reportLines.Add(new ReportLine(String.Format(AT_BEGINNING_LINE, vatRateZWPTU)));
                 this.reportLines.Add(new ReportLine(String.Format(AT_END_LINE, vatRateValue)));
             }
             else {
