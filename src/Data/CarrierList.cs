@@ -25,8 +25,8 @@ namespace EjViewer.Data
         {
             CarrierLabelFilter carrierLabelFilter = new CarrierLabelFilter(label);
             Predicate<Carrier> carrierPredicate = new Predicate<Carrier>(carrierLabelFilter.FilterByLabel);
-            Carrier carrierList = Find(carrierPredicate);
-            return carrierList;
+            Carrier carrier = Find(carrierPredicate);
+            return carrier;
         }
 
 
@@ -48,8 +48,8 @@ namespace EjViewer.Data
         {
             CarrierSerialFilter carrierSerialFilter = new CarrierSerialFilter(serial);
             Predicate<Carrier> carrierPredicate = new Predicate<Carrier>(carrierSerialFilter.FilterBySerial);
-            Carrier carrierList = Find(carrierPredicate);
-            return carrierList;
+            Carrier carrier = Find(carrierPredicate);
+            return carrier;
         }
 
 

@@ -48,7 +48,7 @@ namespace EjViewer.DataAccess
         {
             string xmlHistoryPath = string.Format(@"{0}\historia\{1}.xml", carrierFolderPath, carrierSerial);
             DayCloseItemList dayCloseItemList = new DayCloseItemList();
-            int tryber = 0;
+            int dayNr = 0;
 
             try
             {
@@ -72,8 +72,8 @@ namespace EjViewer.DataAccess
                             {
                                 // A non-numeric nr leaves DayNr at its default.
                                 case HISTORY_NR:
-                                    if (!Int32.TryParse(attribute.Value, out tryber)) break;
-                                    dayCloseItem.DayNr = tryber;
+                                    if (!Int32.TryParse(attribute.Value, out dayNr)) break;
+                                    dayCloseItem.DayNr = dayNr;
                                     break;
                                 case HISTORY_ENDDATE:
                                     // Joined as "date time" for the exact parse below; the result
@@ -85,11 +85,11 @@ namespace EjViewer.DataAccess
                                     endDate.Append(attribute.Value);
                                     break;
                                 case HISTORY_SALES:
-                                    double trydouble = 0;
+                                    double sales = 0;
                                     // Parsed with the current culture, so the decimal separator
                                     // must match the machine's settings.
-                                    if (!Double.TryParse(attribute.Value, out trydouble)) break;
-                                    dayCloseItem.Sales = trydouble;
+                                    if (!Double.TryParse(attribute.Value, out sales)) break;
+                                    dayCloseItem.Sales = sales;
                                     break;
                                 case HISTORY_PRINTOUT:
                                     dayCloseItem.Printout = attribute.Value;
@@ -127,9 +127,8 @@ namespace EjViewer.DataAccess
         public HistoryDeviceInfo GetDeviceInfo()
         {
             HistoryDeviceInfo historyDeviceInfo = null;
-            StringBuilder endDate = new StringBuilder(20);
+            StringBuilder fiscalDate = new StringBuilder(20);
             string xmlHistoryPath = string.Format(@"{0}\historia\{1}.xml", carrierFolderPath, carrierSerial);
-            DayCloseItemList dayCloseItemList = new DayCloseItemList();
             try
             {
                 if (File.Exists(xmlHistoryPath))
@@ -151,10 +150,10 @@ namespace EjViewer.DataAccess
                                 case HISTORY_FISCALDATE:
                                     // Same date-then-time joining and order dependence as for day
                                     // closes.
-                                    endDate.Append(attribute.Value + " ");
+                                    fiscalDate.Append(attribute.Value + " ");
                                     break;
                                 case HISTORY_FISCALTIME:
-                                    endDate.Append(attribute.Value);
+                                    fiscalDate.Append(attribute.Value);
                                     break;
                                 case HISTORY_SERIAL:
                                     historyDeviceInfo.Serial = attribute.Value;
@@ -163,7 +162,7 @@ namespace EjViewer.DataAccess
                         }
 
                         DateTime dateTime = new DateTime();
-                        if (DateTime.TryParseExact(endDate.ToString(), "dd.MM.yyyy HH:mm:ss", CultureInfo.CurrentCulture, DateTimeStyles.None, out dateTime))
+                        if (DateTime.TryParseExact(fiscalDate.ToString(), "dd.MM.yyyy HH:mm:ss", CultureInfo.CurrentCulture, DateTimeStyles.None, out dateTime))
                         {
                             historyDeviceInfo.FiscalDate = dateTime;
                         }

@@ -132,8 +132,8 @@ namespace EjViewer.DataAccess
                     xmlElements.Load(xmlFilePath);
 
                     XmlNodeList xmlDataList = xmlElements.GetElementsByTagName(INDEX_FILEITEM);
-                    StringBuilder data = new StringBuilder(20);
-                    StringBuilder godzina = new StringBuilder(20);
+                    StringBuilder beginDate = new StringBuilder(20);
+                    StringBuilder endDate = new StringBuilder(20);
 
                     foreach (XmlNode xmlElement in xmlDataList)
                     {
@@ -144,8 +144,8 @@ namespace EjViewer.DataAccess
 
                         // The two builders are reused across entries and cleared here, so one
                         // entry's date text cannot carry into the next.
-                        data.Length = 0;
-                        godzina.Length = 0;
+                        beginDate.Length = 0;
+                        endDate.Length = 0;
 
                         foreach (XmlAttribute xmlAttribute in xmlElement.Attributes)
                             switch (xmlAttribute.Name)
@@ -162,12 +162,12 @@ namespace EjViewer.DataAccess
                                         // joined into one string for parsing, e.g. "05.03.2014 " +
                                         // "18:22:10". The trailing space assumes the date
                                         // attribute comes before the time attribute.
-                                        data.Append(xmlAttribute.Value + " ");
+                                        beginDate.Append(xmlAttribute.Value + " ");
                                         break;
                                     }
                                 case IndexFile.INDEX_BEGINTIME:
                                     {
-                                        data.Append(xmlAttribute.Value);
+                                        beginDate.Append(xmlAttribute.Value);
                                         break;
                                     }
                                 case IndexFile.INDEX_VATRATES:
@@ -219,12 +219,12 @@ namespace EjViewer.DataAccess
                                     }
                                 case IndexFile.INDEX_ENDDATE:
                                     {
-                                        godzina.Append(xmlAttribute.Value + " ");
+                                        endDate.Append(xmlAttribute.Value + " ");
                                         break;
                                     }
                                 case IndexFile.INDEX_ENDTIME:
                                     {
-                                        godzina.Append(xmlAttribute.Value);
+                                        endDate.Append(xmlAttribute.Value);
                                         break;
                                     }
                                 case IndexFile.INDEX_CODEPAGE:
@@ -251,10 +251,10 @@ namespace EjViewer.DataAccess
                             DateTime tmpDateTime = new DateTime();
                             // If the combined text does not match the exact format, BeginDate
                             // keeps its default and the entry is still added.
-                            if (DateTime.TryParseExact(data.ToString(), "dd.MM.yyyy HH:mm:ss", CultureInfo.CurrentCulture, DateTimeStyles.None, out tmpDateTime))
+                            if (DateTime.TryParseExact(beginDate.ToString(), "dd.MM.yyyy HH:mm:ss", CultureInfo.CurrentCulture, DateTimeStyles.None, out tmpDateTime))
                                 fileItem.BeginDate = tmpDateTime;
 
-                            if (DateTime.TryParseExact(godzina.ToString(), "dd.MM.yyyy HH:mm:ss", CultureInfo.CurrentCulture, DateTimeStyles.None, out tmpDateTime))
+                            if (DateTime.TryParseExact(endDate.ToString(), "dd.MM.yyyy HH:mm:ss", CultureInfo.CurrentCulture, DateTimeStyles.None, out tmpDateTime))
                                 fileItem.EndDate = tmpDateTime;
 
                             listaWpisow.Add(fileItem);

@@ -99,20 +99,20 @@ namespace EjViewer.Forms
 
         private void VerifyDatFilePerModel(Carrier carrier, FileItem verifyFileItem)
         {
-            string message;
+            string sha;
 
             if (countCarrierSha)
             {
                 // The running context and carrierSha are passed by ref so this day can be folded
                 // into the carrier hash. The other overload leaves both untouched.
-                message = EjLogic.GetDatFileSha(carrier.CarrierFolderPath, verifyFileItem.DatFileName, ref carrierContext, ref carrierSha);
+                sha = EjLogic.GetDatFileSha(carrier.CarrierFolderPath, verifyFileItem.DatFileName, ref carrierContext, ref carrierSha);
             }
             else
             {
-                message = EjLogic.GetDatFileSha(carrier.CarrierFolderPath, verifyFileItem.DatFileName);
+                sha = EjLogic.GetDatFileSha(carrier.CarrierFolderPath, verifyFileItem.DatFileName);
             }
 
-            byte response = COMModule.VerifySHA(VerifyType.DatSHA, message, verifyFileItem.DataSign);
+            byte response = COMModule.VerifySHA(VerifyType.DatSHA, sha, verifyFileItem.DataSign);
 
             // 0 means a valid signature and 135 an invalid one. Any other code leaves
             // VerifiedPerModel as it was and only shows the device's message.
@@ -136,18 +136,18 @@ namespace EjViewer.Forms
 
         private void VerifyDatFilePerSpecimen(Carrier carrier, FileItem verifyFileItem)
         {
-            string message;
+            string sha;
 
             if (countCarrierSha)
             {
-                message = EjLogic.GetDatFileSha(carrier.CarrierFolderPath, verifyFileItem.DatFileName, ref carrierContext, ref carrierSha);
+                sha = EjLogic.GetDatFileSha(carrier.CarrierFolderPath, verifyFileItem.DatFileName, ref carrierContext, ref carrierSha);
             }
             else
             {
-                message = EjLogic.GetDatFileSha(carrier.CarrierFolderPath, verifyFileItem.DatFileName);
+                sha = EjLogic.GetDatFileSha(carrier.CarrierFolderPath, verifyFileItem.DatFileName);
             }
 
-            byte response = COMModule.VerifyDaySHA(verifyFileItem.DayNumber, message);
+            byte response = COMModule.VerifyDaySHA(verifyFileItem.DayNumber, sha);
 
             // Same codes as the per-model check. Any other code leaves VerifiedPerSpecimen
             // unchanged.
@@ -171,8 +171,8 @@ namespace EjViewer.Forms
 
         private void VerifyIndexDatFile(Carrier carrier, FileItem verifyFileItem)
         {
-            string message = EjLogic.GetIndexDatFileSha(carrier.CarrierFolderPath, verifyFileItem.FileName);
-            byte response = COMModule.VerifySHA(VerifyType.IndexSHA, message, verifyFileItem.IndexSign);
+            string sha = EjLogic.GetIndexDatFileSha(carrier.CarrierFolderPath, verifyFileItem.FileName);
+            byte response = COMModule.VerifySHA(VerifyType.IndexSHA, sha, verifyFileItem.IndexSign);
 
             // Only 0 counts as success here. Every other code, 135 included, is shown through
             // CheckResponse and nothing is stored on the item.
@@ -225,8 +225,8 @@ namespace EjViewer.Forms
         private void VerifyIndex(Carrier carrier)
         {
             UpdateStatusRichTextBox(string.Format("{0} Weryfikacja pliku index.\n", DateTime.Now.ToString()), Color.Black);
-            string message = EjLogic.GetIndexFileSha(carrier.CarrierFolderPath);
-            byte response = COMModule.VerifySHA(VerifyType.IndexSHA, message, carrier.IndexSignature);
+            string sha = EjLogic.GetIndexFileSha(carrier.CarrierFolderPath);
+            byte response = COMModule.VerifySHA(VerifyType.IndexSHA, sha, carrier.IndexSignature);
 
             if (response == 0)
             {

@@ -76,7 +76,7 @@ public class InterimReport
     /// Index in reportLines where the current currency block begins. The currency heading is
     /// inserted there once the block's date and day ranges are known.
     /// </summary>
-    private Int32 newCurrentLine = 0;
+    private Int32 currencySectionLine = 0;
     private Int32 cancelReceiptsNumber = 0;
     private Int32 receiptsNumber = 0;
     private Int32 positions = 0;
@@ -120,7 +120,7 @@ public class InterimReport
         this.firstDay = true;
         this.differentCurrencies = false;
         this.currentCurrency = String.Empty;
-        this.newCurrentLine = 0;
+        this.currencySectionLine = 0;
         this.cancelReceiptsNumber = this.receiptsNumber = 0;
         this.positions = 0;
         this.uniqueNumber = String.Empty;
@@ -254,12 +254,12 @@ public class InterimReport
                     }
 
                     // The heading must be inserted before the footer is appended, and
-                    // newCurrentLine is moved past both, so the next block starts after this
+                    // currencySectionLine is moved past both, so the next block starts after this
                     // footer.
-                    this.AddCurrencySection(this.newCurrentLine);
+                    this.AddCurrencySection(this.currencySectionLine);
                     this.AddDetailsFooterSection();
 
-                    this.newCurrentLine = this.reportLines.Count;
+                    this.currencySectionLine = this.reportLines.Count;
 
                     this.detailFromDate = fileItem.EndDate;
                     this.detailFromDayNumber = fileItem.DayNumber;
@@ -303,7 +303,7 @@ public class InterimReport
             // The last currency block gets its heading here, because no later currency change will
             // insert it.
             if (this.differentCurrencies) {
-                this.AddCurrencySection(this.newCurrentLine);
+                this.AddCurrencySection(this.currencySectionLine);
             }
 
             this.AddDetailsFooterSection();
