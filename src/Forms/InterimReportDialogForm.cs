@@ -299,8 +299,6 @@ namespace EjViewer.Forms
                         form.VerifyCarrierSignature = false;
                         form.VerifyIndexFile = false;
                         form.ShowVerifyLevel = false;
-                        form.VerifyIndexFile = false;
-                        form.VerifyCarrierSignature = false;
                         form.Carriers = foundCarriers;
                         form.ShowDialog(this);
                     }

@@ -857,7 +857,7 @@ namespace EjViewer.Forms
 
             if (!searchHelper.CancelSearch)
             {
-                if (searchHelper.MissingCarriers.Count > 0 && searchHelper.MissingCarriers.Count > 0)
+                if (searchHelper.MissingCarriers.Count > 0)
                 {
                     // Missing carriers are reported before the found results are handled.
                     using (MissingCarriersDialogForm missingCarriersDialog = new MissingCarriersDialogForm(searchHelper))
