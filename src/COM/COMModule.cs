@@ -243,7 +243,7 @@ namespace EjViewer.COM
         {
             // 2 means no reply. This value is returned when the port is missing, is already open,
             // or opening throws. 6 is the success code the device sends back.
-            byte result = 2;
+            byte result = (byte)ResponseCodes.COMTimeOut;
             try
             {
                 if (port != null && (!port.IsOpen))
@@ -258,7 +258,7 @@ namespace EjViewer.COM
                     DeviceInfo comModuleInfo; 
                     result = IdentifyDevice(out comModuleInfo);
 
-                    if (result == 6)
+                    if (result == (byte)ResponseCodes.ACK)
                     {
                         if (comModuleInfo != null)
                         {
@@ -273,7 +273,7 @@ namespace EjViewer.COM
                         result = GetDeviceUnique(out uniqueNumber);
                     }
 
-                    if (result == 6)
+                    if (result == (byte)ResponseCodes.ACK)
                     {
                         if (port != null && port.IsOpen) // jeszcze raz sprawdzamy, czy przypadkowo port nie został zamknięty
                             OnCOMModuleStatusChanged(null, EventArgs.Empty);                                                   
@@ -332,7 +332,7 @@ namespace EjViewer.COM
         /// <returns>Kod odpowiedzi urządzenia (2 przy braku odpowiedzi)</returns>
         public static byte VerifySHA(VerifyType verifyType, string countedSha, string readSha)
         {
-            byte result = 2;
+            byte result = (byte)ResponseCodes.COMTimeOut;
             // Each verification makes at most two attempts. Only a timeout, meaning result 2,
             // causes a retry. Any code from the device, including a refusal, ends the loop.
             int tryCount = 2;
@@ -349,7 +349,7 @@ namespace EjViewer.COM
                     // The first step is a two-byte command, and its reply decides whether the data
                     // step is sent. CheckResponseForVerifySHA sets stopSending when this reply's
                     // first byte is not 6.
-                    sequence = new byte[] { 0x1B, 0xF5 };
+                    sequence = new byte[] { (byte)Commands.ESC, (byte)Commands.VerifySHA };
                     responseBufferIndex = 0;
                     currentSequence = ControlSequence.VerifySHA;
                     instructionNumber = 1;
@@ -389,17 +389,17 @@ namespace EjViewer.COM
                             SendSequence(sequence);
 
                             if (!suspendWorker.WaitOne(comTimeOut))
-                                result = 2;
+                                result = (byte)ResponseCodes.COMTimeOut;
                             else
                                 result = responseBuffer[0];
                         }
                     }
                     else
-                        result = 2;
+                        result = (byte)ResponseCodes.COMTimeOut;
 
                     // A refusal on the first step leaves result set to that code, so the data step
                     // is skipped and the loop exits.
-                    if (result != 2) break; // jeśli dotarliśmy żeby responseBuffer był 2, wykonuje pętlę raz jeszcze
+                    if (result != (byte)ResponseCodes.COMTimeOut) break; // jeśli dotarliśmy żeby responseBuffer był 2, wykonuje pętlę raz jeszcze
                 }
             }
             catch (Exception ex)
@@ -415,7 +415,7 @@ namespace EjViewer.COM
                 // Any single received byte releases the waiter, so only responseBuffer[0] is used
                 // as the reply. In the first step, any reply other than 6 also stops the second
                 // step.
-                if (instructionNumber == 1 && responseBuffer[0] != 6)
+                if (instructionNumber == 1 && responseBuffer[0] != (byte)ResponseCodes.ACK)
                     stopSending = true;
                 suspendWorker.Release();
             }
@@ -439,7 +439,7 @@ namespace EjViewer.COM
         /// <returns>Kod odpowiedzi urządzenia (2 przy braku odpowiedzi)</returns>
         public static byte VerifyDaySHA(int dayNumber, string countedSha)
         {
-            byte result = 2;
+            byte result = (byte)ResponseCodes.COMTimeOut;
             int tryCount = 2;
             try
             {
@@ -450,7 +450,7 @@ namespace EjViewer.COM
                     ResetWorkerSemaphore();
 
                     byte[] sequence;
-                    sequence = new byte[] { 0x1B, 0xF6 };
+                    sequence = new byte[] { (byte)Commands.ESC, (byte)Commands.VerifyDaySHA };
                     responseBufferIndex = 0;
                     stopSending = false;
                     currentSequence = ControlSequence.VerifyDaySHA;
@@ -483,17 +483,17 @@ namespace EjViewer.COM
                             SendSequence(sequence);
 
                             if (!suspendWorker.WaitOne(comTimeOut))
-                                result = 2;
+                                result = (byte)ResponseCodes.COMTimeOut;
                             else
                                 result = responseBuffer[0];
                         }
                     }
                     else
-                        result = 2;
+                        result = (byte)ResponseCodes.COMTimeOut;
 
                     // 0x15 is already different from 2, so the first condition alone decides
                     // whether the loop ends.
-                    if (result != 2 || result == 0x15) break;
+                    if (result != (byte)ResponseCodes.COMTimeOut || result == 0x15) break;
                 }
             }
             catch (Exception ex)
@@ -590,7 +590,7 @@ namespace EjViewer.COM
             // sekwencja bajtów identyfikacji urządzenia
             byte result;
             byte[] sequence;
-            sequence = new byte[] { 0x1B, 0xFE }; 
+            sequence = new byte[] { (byte)Commands.ESC, (byte)Commands.Identify }; 
             
             responseBufferIndex = 0;
                     
@@ -604,7 +604,7 @@ namespace EjViewer.COM
             }
             else
             {
-                result = 2;
+                result = (byte)ResponseCodes.COMTimeOut;
                 deviceInfo = null;
             }
             return result;
@@ -617,14 +617,14 @@ namespace EjViewer.COM
 
             // A valid identification reply is exactly 4 bytes: the status byte, a model code, a
             // letter and a version. An unknown model code still succeeds, with a placeholder name.
-            if (result == 6 && responseBufferIndex == 4)
+            if (result == (byte)ResponseCodes.ACK && responseBufferIndex == (int)ExpectedResponseLength.Init)
             {
                 string deviceModel;
 
                 if (COMProtocol.models.ContainsKey(responseBuffer[1]))
                     deviceModel = COMProtocol.models[responseBuffer[1]];
                 else
-                    deviceModel = "Nieznane urządzenie"; // o ile takie zdarzenie kiedykolwiek się pojawi
+                    deviceModel = COMProtocol.UNKNOWN_DEVICE; // o ile takie zdarzenie kiedykolwiek się pojawi
 
                 byte letter = responseBuffer[2];
                 byte version = responseBuffer[3];
@@ -644,7 +644,7 @@ namespace EjViewer.COM
             {
                 // Release when the reply is not an acknowledgement, which ends the exchange at
                 // once. An acknowledgement is released only once all 4 bytes have arrived.
-                if (responseBuffer[0] != 0x06 || responseBufferIndex == 4)
+                if (responseBuffer[0] != (byte)ResponseCodes.ACK || responseBufferIndex == (int)ExpectedResponseLength.Init)
                 {
                     suspendWorker.Release();
                 }
@@ -658,7 +658,7 @@ namespace EjViewer.COM
             // sekwencja bajtów odczytu numeru unikatowego urządzenia
             byte result;            
             byte[] sequence;
-            sequence = new byte[] { 0x1B, 0x71 };            
+            sequence = new byte[] { (byte)Commands.ESC, (byte)Commands.UniqueNumber };            
 
             responseBufferIndex = 0;
            
@@ -672,7 +672,7 @@ namespace EjViewer.COM
             }
             else
             {
-                result = 2;
+                result = (byte)ResponseCodes.COMTimeOut;
                 // On timeout uniqueNumber becomes null, unlike the empty string set for an error
                 // reply. The UniqueNumber property returns it only while the port is open.
                 uniqueNumber = null;
@@ -686,7 +686,7 @@ namespace EjViewer.COM
             {
                 // The unique number reply is 12 bytes: the status byte 6 followed by 11 ASCII
                 // characters. Any other first byte is released at once as an error.
-                if (responseBuffer[0] != 0x06 || responseBufferIndex == 12)
+                if (responseBuffer[0] != (byte)ResponseCodes.ACK || responseBufferIndex == (int)ExpectedResponseLength.GetUniqueNumber)
                 {
                     suspendWorker.Release();
                 }
@@ -697,7 +697,7 @@ namespace EjViewer.COM
         {
             byte result = responseBuffer[0];
             
-            if (responseBuffer[0] == 0x06 && responseBufferIndex == 12)
+            if (responseBuffer[0] == (byte)ResponseCodes.ACK && responseBufferIndex == (int)ExpectedResponseLength.GetUniqueNumber)
             {
                 // The unique number is bytes 1 to 11 of the reply, read as ASCII.
                 uniqueNumber = Encoding.ASCII.GetString(responseBuffer, 1, 11);

@@ -595,14 +595,14 @@ namespace EjViewer.Forms
                     // 0x00 marks the day valid and 0x87 marks it invalid. Any other code keeps the
                     // current status and shows its text from COMProtocol.Response. A code missing
                     // there shows an empty message.
-                    if (result == 0x00)
+                    if (result == (byte)ResponseCodes.SHACorrect)
                     {
                         // Only the per-model status is set here; the per-specimen status is left
                         // as it was.
                         currentFileItem.VerifiedPerModel = VerifiedStatus.Valid;
                         message = string.Format("Podpis poprawny.\nDoba: {0}\nKarta: {1}", currentFileItem.DayNumber, currentCarrier.CarrierLabel);
                     }
-                    else if (result == 0x87)
+                    else if (result == (byte)ResponseCodes.SHAVerifyError)
                     {
                         currentFileItem.VerifiedPerModel = VerifiedStatus.Invalid;
                         message = string.Format("Podpis niepoprawny.\nDoba: {0}\nKarta: {1}", currentFileItem.DayNumber, currentCarrier.CarrierLabel);
@@ -649,12 +649,12 @@ namespace EjViewer.Forms
                     string message = string.Empty;
                     // Same result codes as the day check. The status is stored on the PrintItem
                     // only, so the tree is not recoloured.
-                    if (result == 0x00)
+                    if (result == (byte)ResponseCodes.SHACorrect)
                     {
                         printItem.Verified = VerifiedStatus.Valid;
                         message = "Podpis poprawny.";                        
                     }
-                    else if (result == 0x87)
+                    else if (result == (byte)ResponseCodes.SHAVerifyError)
                     {
                         printItem.Verified = VerifiedStatus.Invalid;
                         message = "Podpis niepoprawny.";

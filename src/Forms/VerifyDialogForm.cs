@@ -116,13 +116,13 @@ namespace EjViewer.Forms
 
             // 0 means a valid signature and 135 an invalid one. Any other code leaves
             // VerifiedPerModel as it was and only shows the device's message.
-            if (response == 0)
+            if (response == (byte)ResponseCodes.SHACorrect)
             {
                 verifyFileItem.VerifiedPerModel = VerifiedStatus.Valid;
 
                 UpdateStatusRichTextBox("Podpis poprawny.\n", Color.Green);
             }
-            else if (response == 135)
+            else if (response == (byte)ResponseCodes.SHAVerifyError)
             {
                 verifyFileItem.VerifiedPerModel = VerifiedStatus.Invalid;
 
@@ -151,13 +151,13 @@ namespace EjViewer.Forms
 
             // Same codes as the per-model check. Any other code leaves VerifiedPerSpecimen
             // unchanged.
-            if (response == 0)
+            if (response == (byte)ResponseCodes.SHACorrect)
             {
                 verifyFileItem.VerifiedPerSpecimen = VerifiedStatus.Valid;
 
                 UpdateStatusRichTextBox("Podpis poprawny.\n", Color.Green);
             }
-            else if (response == 135)
+            else if (response == (byte)ResponseCodes.SHAVerifyError)
             {
                 verifyFileItem.VerifiedPerSpecimen = VerifiedStatus.Invalid;
 
@@ -176,7 +176,7 @@ namespace EjViewer.Forms
 
             // Only 0 counts as success here. Every other code, 135 included, is shown through
             // CheckResponse and nothing is stored on the item.
-            if (response == 0)
+            if (response == (byte)ResponseCodes.SHACorrect)
             {
                 UpdateStatusRichTextBox("Podpis poprawny.\n", Color.Green);
             }
@@ -228,7 +228,7 @@ namespace EjViewer.Forms
             string sha = EjLogic.GetIndexFileSha(carrier.CarrierFolderPath);
             byte response = COMModule.VerifySHA(VerifyType.IndexSHA, sha, carrier.IndexSignature);
 
-            if (response == 0)
+            if (response == (byte)ResponseCodes.SHACorrect)
             {
                 UpdateStatusRichTextBox("Podpis poprawny.\n", Color.Green);
             }
@@ -248,7 +248,7 @@ namespace EjViewer.Forms
             // carrierSha holds what the dat-file steps accumulated for this carrier.
             byte response = COMModule.VerifySHA(VerifyType.CarrierSHA, carrierSha, carrier.CarrierSignature);
 
-            if (response == 0)
+            if (response == (byte)ResponseCodes.SHACorrect)
             {
                 UpdateStatusRichTextBox("Podpis poprawny.\n", Color.Green);
             }
