@@ -112,7 +112,7 @@ namespace EjViewer.COM
         {
             // A missing or empty setting is written back with the current default. A setting that
             // is present but does not parse is left as it is, and the default stays in use.
-            string comTimeoutSetting = EjConfiguration.ReadAppSetting("timeout"); 
+            string comTimeoutSetting = EjConfiguration.ReadAppSetting(EjConfiguration.TIMEOUT_KEY); 
 
             if (!string.IsNullOrEmpty(comTimeoutSetting))
             {
@@ -121,7 +121,7 @@ namespace EjViewer.COM
                     comTimeOut = localComTimeOut;
             }
             else 
-                EjConfiguration.SaveAppSetting("timeout", comTimeOut.ToString());
+                EjConfiguration.SaveAppSetting(EjConfiguration.TIMEOUT_KEY, comTimeOut.ToString());
 
             // metody obsługujące wątek obsługujący weryfikacje danych (notatek i dni) z komunikacją z podłączonym modułem
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);

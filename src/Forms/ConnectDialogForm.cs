@@ -64,7 +64,7 @@ namespace EjViewer.Forms
         private void InitConfiguration()
         {
             // porty COM
-            string portName = EjConfiguration.ReadAppSetting("portName").ToLower();
+            string portName = EjConfiguration.ReadAppSetting(EjConfiguration.PORT_NAME_KEY).ToLower();
             // The default string sort puts "COM10" before "COM2".
             List<string> portNames = COMModule.PortNames;
             portNames.Sort();
@@ -80,7 +80,7 @@ namespace EjViewer.Forms
             if ((portComboBox.Items.Count > 0) && (portComboBox.SelectedIndex < 0))
             { portComboBox.SelectedIndex = 0; }
             // szybkość
-            string baudRate = EjConfiguration.ReadAppSetting("baudRate");
+            string baudRate = EjConfiguration.ReadAppSetting(EjConfiguration.BAUD_RATE_KEY);
             foreach (var item in BaudRateDictionary.Keys)
             {
                 speedComboBox.Items.Add(item);
@@ -95,7 +95,7 @@ namespace EjViewer.Forms
                 speedComboBox.SelectedIndex = 0;
             }
             // parzystość
-            string parityVisible = EjConfiguration.ReadAppSetting("parityVisible").ToLower();
+            string parityVisible = EjConfiguration.ReadAppSetting(EjConfiguration.PARITY_VISIBLE_KEY).ToLower();
             // The parity controls are hidden in the designer and appear only when the setting
             // equals "true" in any letter case.
             if (!string.IsNullOrEmpty(parityVisible) &&
@@ -105,7 +105,7 @@ namespace EjViewer.Forms
             }
             // Parity is loaded and selected even while hidden, so a saved parity still applies.
             // Otherwise the default is "Brak" (None).
-            string parity = EjConfiguration.ReadAppSetting("parity").ToLower();
+            string parity = EjConfiguration.ReadAppSetting(EjConfiguration.PARITY_KEY).ToLower();
             foreach (var item in ParityDictionary.Keys)
             {
                 parityComboBox.Items.Add(item);
@@ -136,9 +136,9 @@ namespace EjViewer.Forms
                 Parity parity = ParityDictionary[parityComboBox.Text];
                 // Settings are saved before opening, so the choice is remembered even when the
                 // connection fails.
-                EjConfiguration.SaveAppSetting("portName", portComboBox.Text);
-                EjConfiguration.SaveAppSetting("baudRate", speedComboBox.Text);
-                EjConfiguration.SaveAppSetting("parity", parityComboBox.Text);
+                EjConfiguration.SaveAppSetting(EjConfiguration.PORT_NAME_KEY, portComboBox.Text);
+                EjConfiguration.SaveAppSetting(EjConfiguration.BAUD_RATE_KEY, speedComboBox.Text);
+                EjConfiguration.SaveAppSetting(EjConfiguration.PARITY_KEY, parityComboBox.Text);
                 COMModule.CreateSerialPort(portComboBox.Text, speed, parity);
                 byte responseId = COMModule.Open();
                 // Success is judged by IsOpen, not by the returned id. The id only selects the

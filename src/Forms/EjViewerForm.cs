@@ -51,7 +51,7 @@ namespace EjViewer.Forms
             printsGrid.AutoGenerateColumns = false;
             // The printout Verify button stays hidden unless the setting equals "true", ignoring
             // case.
-            string printVerifyEnabled = EjConfiguration.ReadAppSetting("printVerifyEnabled").ToLower();
+            string printVerifyEnabled = EjConfiguration.ReadAppSetting(EjConfiguration.PRINT_VERIFY_ENABLED_KEY).ToLower();
             if (!string.IsNullOrEmpty(printVerifyEnabled) && printVerifyEnabled.Equals("true"))
             {
                 printVerifyButton.Visible = true;

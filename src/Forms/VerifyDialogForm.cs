@@ -61,7 +61,7 @@ namespace EjViewer.Forms
 
             // The xml-per-day option is shown only when this setting equals "true" in any letter
             // case. Otherwise it stays hidden and unchecked.
-            string indexDatVerifyEnabled = EjConfiguration.ReadAppSetting("indexDatVerifyEnabled").ToLower();
+            string indexDatVerifyEnabled = EjConfiguration.ReadAppSetting(EjConfiguration.INDEX_DAT_VERIFY_ENABLED_KEY).ToLower();
 
             if (!string.IsNullOrEmpty(indexDatVerifyEnabled) && indexDatVerifyEnabled.Equals("true"))
             {
