@@ -67,10 +67,9 @@ namespace EjViewer.Printing
             lineHeight = normalFont.GetHeight(graphics);
             columnWidth = graphics.MeasureString(sampleLine, normalFont).Width;
             maxColumnsCount = (int)((e.MarginBounds.Right - e.MarginBounds.Left) / columnWidth);
-            int maxLinesCount = 0;
             // Example: a 1000-unit tall area with 12.5-unit lines gives 80 lines, minus 2 footer
             // lines, leaving 78.
-            maxLinesCount = (int)((e.MarginBounds.Bottom - e.MarginBounds.Top) / lineHeight - HeaderLinesCount - FooterLinesCount);
+            int maxLinesCount = (int)((e.MarginBounds.Bottom - e.MarginBounds.Top) / lineHeight - HeaderLinesCount - FooterLinesCount);
             // Pages are rounded up; 2 columns of 78 lines and 400 lines give 2 whole pages plus a
             // remainder, so 3. Zero columns or lines makes this divide by zero.
             totalPagesNumber = reportLines.Count / (maxColumnsCount * maxLinesCount);
@@ -115,8 +114,7 @@ namespace EjViewer.Printing
         private void PrintFooter(Graphics graphics, float xPos, float yPos, float lineLength)
         {
             graphics.DrawLine(Pens.Black, xPos, yPos, lineLength, yPos);
-            string footer1 = "{0} Wygenerowano programem EjViewer2";
-            graphics.DrawString(string.Format(footer1, DateTime.Now.ToString()), normalFont, Brushes.Black, xPos, yPos);
+            graphics.DrawString(string.Format("{0} Wygenerowano programem EjViewer2", DateTime.Now.ToString()), normalFont, Brushes.Black, xPos, yPos);
             graphics.DrawString(string.Format("Strona {0} z {1}", currentPageNumber, totalPagesNumber), normalFont, Brushes.Black, xPos, yPos + lineHeight);
         }
 
