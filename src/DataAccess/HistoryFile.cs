@@ -4,6 +4,7 @@ using System.Text;
 using System.Xml;
 using EjViewer.Data;
 using System.Globalization;
+using EjViewer.LogTools;
 
 namespace EjViewer.DataAccess
 {
@@ -115,7 +116,7 @@ namespace EjViewer.DataAccess
             }
             catch (Exception ex)
             {
-                EjViewer.LogTools.LogUtil.AddLogMessage(new EjViewer.LogTools.LogMessage(EjViewer.LogTools.LogArea.File, EjViewer.LogTools.LogType.Error, string.Format(FILE_ERROR_FORMAT, xmlHistoryPath, ex.Message), EjViewer.LogTools.LogTarget.Default));
+                LogUtil.AddLogMessage(new LogMessage(LogArea.File, LogType.Error, string.Format(FILE_ERROR_FORMAT, xmlHistoryPath, ex.Message), LogTarget.Default));
             }
             return dayCloseItemList;
         }
@@ -172,7 +173,7 @@ namespace EjViewer.DataAccess
             }
             catch (Exception ex)
             {
-                EjViewer.LogTools.LogUtil.AddLogMessage(new EjViewer.LogTools.LogMessage(EjViewer.LogTools.LogArea.File, EjViewer.LogTools.LogType.Error, string.Format(FILE_ERROR_FORMAT, xmlHistoryPath, ex.Message), EjViewer.LogTools.LogTarget.Default));
+                LogUtil.AddLogMessage(new LogMessage(LogArea.File, LogType.Error, string.Format(FILE_ERROR_FORMAT, xmlHistoryPath, ex.Message), LogTarget.Default));
             }
             return historyDeviceInfo;
         }

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using EjViewer.LogTools;
 
 namespace EjViewer.DataAccess
 {
@@ -24,9 +26,9 @@ namespace EjViewer.DataAccess
             string metrics = string.Empty;
             try
             {
-                if (System.IO.File.Exists(metricsFilePath))
+                if (File.Exists(metricsFilePath))
                 {
-                    using (System.IO.TextReader readFile = new System.IO.StreamReader(metricsFilePath))
+                    using (TextReader readFile = new StreamReader(metricsFilePath))
                     {
                         metrics = readFile.ReadToEnd();
                     }
@@ -34,7 +36,7 @@ namespace EjViewer.DataAccess
             }
             catch (Exception ex)
             {
-                EjViewer.LogTools.LogUtil.AddLogMessage(new EjViewer.LogTools.LogMessage(EjViewer.LogTools.LogArea.File, EjViewer.LogTools.LogType.Error, string.Format(FILE_ERROR_FORMAT, metricsFilePath, ex.Message), EjViewer.LogTools.LogTarget.Default));
+                LogUtil.AddLogMessage(new LogMessage(LogArea.File, LogType.Error, string.Format(FILE_ERROR_FORMAT, metricsFilePath, ex.Message), LogTarget.Default));
             }
             return metrics;
         }
@@ -51,7 +53,7 @@ namespace EjViewer.DataAccess
             try
             {
                 string read = string.Empty; 
-                using (System.IO.TextReader readFile = new System.IO.StreamReader(metricsFilePath))
+                using (TextReader readFile = new StreamReader(metricsFilePath))
                 {
                     while ((read = readFile.ReadLine()) != null)
                     {
@@ -66,7 +68,7 @@ namespace EjViewer.DataAccess
             }
             catch (Exception ex)
             {
-                EjViewer.LogTools.LogUtil.AddLogMessage(new EjViewer.LogTools.LogMessage(EjViewer.LogTools.LogArea.File, EjViewer.LogTools.LogType.Error, string.Format(FILE_ERROR_FORMAT, metricsFilePath, ex.Message), EjViewer.LogTools.LogTarget.Default));
+                LogUtil.AddLogMessage(new LogMessage(LogArea.File, LogType.Error, string.Format(FILE_ERROR_FORMAT, metricsFilePath, ex.Message), LogTarget.Default));
             }
             return carrierLabel;
         }

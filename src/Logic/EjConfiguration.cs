@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using EjViewer.LogTools;
 
 namespace EjViewer.Logic
 {
@@ -29,7 +30,7 @@ namespace EjViewer.Logic
             }
             catch (Exception ex)
             {
-                EjViewer.LogTools.LogUtil.AddLogMessage(new EjViewer.LogTools.LogMessage(EjViewer.LogTools.LogArea.File, EjViewer.LogTools.LogType.Error, ex.Message, EjViewer.LogTools.LogTarget.Default));
+                LogUtil.AddLogMessage(new LogMessage(LogArea.File, LogType.Error, ex.Message, LogTarget.Default));
             }
         }
 
@@ -48,7 +49,7 @@ namespace EjViewer.Logic
             }
             catch (Exception ex) 
             {
-                EjViewer.LogTools.LogUtil.AddLogMessage(new EjViewer.LogTools.LogMessage(EjViewer.LogTools.LogArea.File, EjViewer.LogTools.LogType.Error, ex.Message, EjViewer.LogTools.LogTarget.Default));
+                LogUtil.AddLogMessage(new LogMessage(LogArea.File, LogType.Error, ex.Message, LogTarget.Default));
             }
             return string.Empty;
         }
@@ -78,7 +79,7 @@ namespace EjViewer.Logic
             }
             catch (Exception ex)
             {
-                EjViewer.LogTools.LogUtil.AddLogMessage(new EjViewer.LogTools.LogMessage(EjViewer.LogTools.LogArea.File, EjViewer.LogTools.LogType.Error, ex.Message, EjViewer.LogTools.LogTarget.Default));
+                LogUtil.AddLogMessage(new LogMessage(LogArea.File, LogType.Error, ex.Message, LogTarget.Default));
             }
         }
     }
